@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using BRITEVEX.UoM;
 
 namespace BRITEVEX
 {
@@ -21,7 +20,8 @@ namespace BRITEVEX
 
         public void LoadMainForm2()
         {
-            this.Text =this.Text+"--"+Global.type+ Global.version;
+            // Only the name before "--" is kept, so logging in again does not repeat the suffix.
+            this.Text =this.Text.Split(new string[] { "--" }, StringSplitOptions.None)[0]+"--"+Global.type+ Global.version;
             string sql = "select * from v_user where admin_id='" + (Global.userno + "").Replace("'", "''") + "'";
             DataTable dt = DB.GetSql(sql);
             authority = dt.Rows[0]["au"].ToString();
@@ -38,16 +38,18 @@ namespace BRITEVEX
                     System.Windows.Forms.Button btn = new Button();
                     btn.Text = dt1.Rows[i]["menuname"].ToString();
                     btn.Dock = DockStyle.Bottom;
+                    btn.Height = 30;
                     btn.Tag = dt1.Rows[i]["url"].ToString();
                     btn.Name = dt1.Rows[i]["menuid"].ToString();
                     btn.Click += new EventHandler(btn_Click);
                     groupBox1.Controls.Add(btn);
                 }
-                EventArgs ea = new EventArgs();
-                // Controls[1] is the first button added; with no top-level menu rows this index is
-                // out of range.
-                btn_Click(groupBox1.Controls[1], ea);
             }
+            // Lists the side menu again for the operator now logged in. Controls[1] is the first
+            // button added until the buttons are clicked, and then one of the top-level buttons;
+            // with no top-level menu rows this index is out of range.
+            EventArgs ea = new EventArgs();
+            btn_Click(groupBox1.Controls[1], ea);
         }
 
         private void Main2_Load(object sender, EventArgs e)

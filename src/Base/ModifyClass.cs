@@ -1,6 +1,5 @@
 namespace BRITEVEX.Base
 {
-    using SM.CA;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,0 +1,7 @@
+namespace BRITEVEX.Base
+{
+    public class Product : System.Windows.Forms.UserControl
+    {
+        public void LoadTree() { }
+    }
+}

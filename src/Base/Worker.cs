@@ -1,0 +1,7 @@
+namespace BRITEVEX.Base
+{
+    public class Worker : System.Windows.Forms.UserControl
+    {
+        
+    }
+}

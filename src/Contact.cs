@@ -1,0 +1,7 @@
+namespace BRITEVEX
+{
+    public class Contact : System.Windows.Forms.UserControl
+    {
+        
+    }
+}

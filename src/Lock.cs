@@ -1,0 +1,7 @@
+namespace BRITEVEX
+{
+    public class Lock : System.Windows.Forms.Form
+    {
+        
+    }
+}

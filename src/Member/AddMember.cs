@@ -1,0 +1,7 @@
+namespace BRITEVEX.Member
+{
+    public class AddMember : System.Windows.Forms.UserControl
+    {
+        
+    }
+}

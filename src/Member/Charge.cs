@@ -1,0 +1,7 @@
+namespace BRITEVEX.Member
+{
+    public class Charge : System.Windows.Forms.UserControl
+    {
+        
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRITEVEX
+{
+    public class Update : System.Windows.Forms.UserControl
+    {
+        
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BRITEVEX;
+using Xunit;
+
+namespace BRITEVEX.Tests
+{
+    /// <summary>
+    /// All tests run one after another in this collection; at its end the files that the run made
+    /// in the program's folder are removed.
+    /// </summary>
+    [CollectionDefinition("App")]
+    public class App : ICollectionFixture<App>, IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (string name in new[] { "DB.mdb", "DB.sql", "PrintConfig", "Print", "Photo" })
+            {
+                string path = Path.Combine(Ui.Folder, name);
+                if (Directory.Exists(path)) Directory.Delete(path, true);
+                else if (File.Exists(path)) File.Delete(path);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drives the program as a user would: from the login, through its windows' own controls.
+    /// The program's folder is Application.StartupPath, the test host's folder under dotnet test;
+    /// each test starts there with a new database made from DB.sql.
+    /// </summary>
+    public static class Ui
+    {
+        public static string Folder
+        {
+            get { return Application.StartupPath; }
+        }
+
+        /// <summary>
+        /// Runs a test on a thread of its own, so that what one test leaves in its message queue
+        /// (such as the quit that Application.Exit posts) cannot reach another, with a fresh
+        /// database and no window left from an earlier test.
+        /// </summary>
+        public static void Run(Action test)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    Fresh();
+                    test();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Hide();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        private static void Fresh()
+        {
+            string source = AppDomain.CurrentDomain.BaseDirectory;
+            File.Delete(Path.Combine(Folder, "DB.mdb"));
+            File.Copy(Path.Combine(source, "DB.sql"), Path.Combine(Folder, "DB.sql"), true);
+            Directory.CreateDirectory(Path.Combine(Folder, "PrintConfig"));
+            foreach (string file in Directory.GetFiles(Path.Combine(source, "PrintConfig")))
+            {
+                File.Copy(file, Path.Combine(Folder, "PrintConfig", Path.GetFileName(file)), true);
+            }
+            if (Directory.Exists(Path.Combine(Folder, "Print"))) Directory.Delete(Path.Combine(Folder, "Print"), true);
+            Global.mainform2 = null;
+            Global.Form_Login = null;
+        }
+
+        /// <summary>
+        /// Starts the program's login, as Program.Main does, and logs in; returns the messages shown.
+        /// </summary>
+        public static List<string> Login(string user, string password)
+        {
+            if (Global.Form_Login == null)
+            {
+                Global.Form_Login = new Login();
+                Global.Form_Login.Show();
+            }
+            Find<TextBox>(Global.Form_Login, "txb_user").Text = user;
+            Find<TextBox>(Global.Form_Login, "txb_pwd").Text = password;
+            return Modal(() => Click(Global.Form_Login, "btn_login"));
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>
+        /// The control of the given type and text, inside parent.
+        /// </summary>
+        public static T WithText<T>(Control parent, string text) where T : Control
+        {
+            return All(parent).OfType<T>().Single(c => c.Text == text);
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>
+        /// Runs the action; each modal window it opens is handed, in turn, to the next handler,
+        /// which must close it (a message box with no handler left is answered OK). Returns what
+        /// each window said: a message box's message, or another window's title.
+        /// </summary>
+        public static List<string> Modal(Action action, params Action<Form>[] handlers)
+        {
+            List<string> said = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(form);
+                    bool box = form.GetType().Name == "MessageBoxForm";
+                    said.Add(box ? (string)Field(form, "msgbox_text") : form.Text);
+                    Action<Form> handler = said.Count <= handlers.Length ? handlers[said.Count - 1] : Answer(DialogResult.OK);
+                    // Handled after this tick, so that a window the handler opens is seen too.
+                    form.BeginInvoke(handler, form);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return said;
+        }
+
+        public static Action<Form> Answer(DialogResult result)
+        {
+            return form => form.DialogResult = result;
+        }
+    }
+}
