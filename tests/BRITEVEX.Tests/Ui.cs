@@ -19,7 +19,7 @@ namespace BRITEVEX.Tests
     {
         public void Dispose()
         {
-            foreach (string name in new[] { "DB.mdb", "DB.sql", "PrintConfig", "Print", "Photo" })
+            foreach (string name in new[] { "DB.mdb", "DB.sql", "PrintConfig", "Print", "Photo", "update.zip" })
             {
                 string path = Path.Combine(Ui.Folder, name);
                 if (Directory.Exists(path)) Directory.Delete(path, true);
@@ -174,6 +174,43 @@ namespace BRITEVEX.Tests
         public static Action<Form> Answer(DialogResult result)
         {
             return form => form.DialogResult = result;
+        }
+
+        public static MainForm2 MainWindow
+        {
+            get { return Global.mainform2; }
+        }
+
+        public static void AddOperator(string id, int role, string au)
+        {
+            DB.ExecuteNonQuery("insert or replace into sys_role(roleid,rolename,au) values(?,?,?)", role, "角色" + role, au);
+            DB.ExecuteNonQuery("insert into sys_admin(admin_id,admin_password,role,workid,org) values(?,?,?,0,1)", id, id, role);
+        }
+
+        /// <summary>
+        /// Clicks a top-level menu button and returns the side menu's items.
+        /// </summary>
+        public static string[] OpenMenu(string menuid)
+        {
+            Click(MainWindow, menuid);
+            return Find<ListView>(MainWindow, "sideBarListView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        public static void Activate(string item)
+        {
+            ListView list = Find<ListView>(MainWindow, "sideBarListView");
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == item).Selected = true;
+            Ui.Call(list, "OnItemActivate", EventArgs.Empty);
+        }
+
+        public static Control Content
+        {
+            get { return MainWindow.pnl_main.Controls.Cast<Control>().Single(); }
+        }
+
+        public static void Toolbar(string name)
+        {
+            Find<ToolStrip>(MainWindow, "toolStrip1").Items[name].PerformClick();
         }
     }
 }
