@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -40,33 +41,50 @@ namespace BRITEVEX.Tests
             get { return Application.StartupPath; }
         }
 
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static Thread thread;
+
         /// <summary>
-        /// Runs a test on a thread of its own, so that what one test leaves in its message queue
-        /// (such as the quit that Application.Exit posts) cannot reach another, with a fresh
-        /// database and no window left from an earlier test.
+        /// Runs a test on the one thread that runs all tests, as a program has one UI thread (on
+        /// Mono a picture box loads its picture only on the first one), with a fresh database and
+        /// no window left from an earlier test.
         /// </summary>
         public static void Run(Action test)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            if (thread == null)
             {
-                try
+                thread = new Thread(() =>
                 {
-                    Fresh();
-                    test();
-                }
-                catch (Exception e)
+                    foreach (Action next in work.GetConsumingEnumerable()) next();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+            }
+            Exception error = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() =>
                 {
-                    error = e;
-                }
-                finally
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Hide();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    try
+                    {
+                        Fresh();
+                        test();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    finally
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Hide();
+                        // Takes up the quit that Application.Exit leaves for the next message loop.
+                        Application.DoEvents();
+                        done.Set();
+                    }
+                });
+                done.WaitOne();
+            }
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -146,6 +164,7 @@ namespace BRITEVEX.Tests
         {
             List<string> said = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -155,8 +174,20 @@ namespace BRITEVEX.Tests
                     bool box = form.GetType().Name == "MessageBoxForm";
                     said.Add(box ? (string)Field(form, "msgbox_text") : form.Text);
                     Action<Form> handler = said.Count <= handlers.Length ? handlers[said.Count - 1] : Answer(DialogResult.OK);
-                    // Handled after this tick, so that a window the handler opens is seen too.
-                    form.BeginInvoke(handler, form);
+                    // Handled after this tick, so that a window the handler opens is seen too. A
+                    // handler that fails closes its window, and the failure is thrown at the end.
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            handler(form);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = failure ?? e;
+                            form.Dispose();
+                        }
+                    }));
                 }
             };
             timer.Start();
@@ -168,12 +199,33 @@ namespace BRITEVEX.Tests
             {
                 timer.Dispose();
             }
+            if (failure != null) throw new Exception(failure.Message, failure);
             return said;
         }
 
         public static Action<Form> Answer(DialogResult result)
         {
             return form => form.DialogResult = result;
+        }
+
+        /// <summary>
+        /// Answers a file dialog with the given file.
+        /// </summary>
+        public static Action<Form> Choose(string file)
+        {
+            return form =>
+            {
+                All(form).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                ((Button)form.AcceptButton).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// The text of the receipt last written to the Print folder whose layout starts with name.
+        /// </summary>
+        public static string Receipt(string name)
+        {
+            return File.ReadAllText(Directory.GetFiles(Path.Combine(Folder, "Print"), name + "_*.txt").OrderBy(f => f).Last());
         }
 
         public static MainForm2 MainWindow
