@@ -339,16 +339,16 @@ namespace BRITEVEX.Sys
         {
             try
             {
-                System.String strC = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtRestorePath.Text + ";Persist Security Info=False;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
-                OleDbConnection objC = new OleDbConnection(strC);
+                System.String strC = "Data Source=" + txtRestorePath.Text + ";FailIfMissing=True";
+                Mono.Data.Sqlite.SqliteConnection objC = new Mono.Data.Sqlite.SqliteConnection(strC);
                 objC.Open();
 
                 System.String strD = "select * from m_times";
-                OleDbDataAdapter oDAd = new OleDbDataAdapter(strD, objC);
+                Mono.Data.Sqlite.SqliteDataAdapter oDAd = new Mono.Data.Sqlite.SqliteDataAdapter(strD, objC);
                 System.Data.DataTable Dt = new System.Data.DataTable();
                 // Only whether Fill succeeds matters; the rows read are discarded. Any exception,
-                // such as a wrong password, a missing table or an unreadable file, makes opendb()
-                // return false.
+                // such as a file that is no database, a missing table or an unreadable file, makes
+                // opendb() return false.
                 oDAd.Fill(Dt);
                 objC.Close();
 

@@ -14,14 +14,6 @@ namespace BRITEVEX.Tests
     [Collection("App")]
     public class MemberTests
     {
-        private static Control OpenScreen(string item)
-        {
-            Ui.Login("admin", "admin");
-            Ui.OpenMenu("2");
-            Ui.Activate(item);
-            return Ui.Content;
-        }
-
         private static void Fill(Control screen, string name, string text)
         {
             Ui.Find<Control>(screen, name).Text = text;
@@ -29,7 +21,7 @@ namespace BRITEVEX.Tests
 
         private static Control NewMember(string no, string name)
         {
-            Control screen = OpenScreen("新增会员");
+            Control screen = Ui.OpenScreen("2", "新增会员");
             Fill(screen, "txb_no", no);
             Fill(screen, "txb_name", name);
             return screen;
@@ -132,7 +124,7 @@ namespace BRITEVEX.Tests
 
         private static Control Query(string no)
         {
-            Control screen = OpenScreen("会员充值");
+            Control screen = Ui.OpenScreen("2", "会员充值");
             Fill(screen, "txb_no", no);
             Ui.Modal(() => Ui.Click(screen, "btn_query"));
             return screen;
@@ -173,7 +165,7 @@ namespace BRITEVEX.Tests
             Ui.Run(() =>
             {
                 DB.ExecuteNonQuery("insert into member(member_no,member_name,grade,balance) values('M004','赵六',1,5)");
-                Control screen = OpenScreen("会员充值");
+                Control screen = Ui.OpenScreen("2", "会员充值");
                 Fill(screen, "txb_money", "50");
                 Fill(screen, "txb_cash", "50");
                 Assert.Equal(new[] { "请先查询会员" }, Ui.Modal(() => Ui.Click(screen, "btn_charge")));

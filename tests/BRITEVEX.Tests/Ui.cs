@@ -264,5 +264,23 @@ namespace BRITEVEX.Tests
         {
             Find<ToolStrip>(MainWindow, "toolStrip1").Items[name].PerformClick();
         }
+
+        public static Control OpenScreen(string menuid, string item)
+        {
+            Login("admin", "admin");
+            OpenMenu(menuid);
+            Activate(item);
+            return Content;
+        }
+
+        public static string[] Column(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        public static void SelectRow(DataGridView grid, int column, string value)
+        {
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[column].Value.ToString() == value).Cells[0];
+        }
     }
 }
