@@ -28,8 +28,13 @@ namespace DevComponents.DotNetBar
             View = view;
         }
 
-        public string Name { get; set; }
         public object Tag { get; set; }
+
+        public string Name
+        {
+            get { return View.Name; }
+            set { View.Name = value; }
+        }
 
         public string Text
         {
@@ -172,6 +177,7 @@ namespace DevComponents.DotNetBar
     {
         public RibbonBar()
         {
+            WrapContents = false;
             Items = new SubItemsCollection(item => Controls.Add(item.View));
         }
 
