@@ -211,8 +211,8 @@ namespace BRITEVEX
         }
         private void tsb_lock_Click(object sender, EventArgs e)
         {
-            Lock Lock = new Lock();
-            Lock.ShowDialog();
+            using (Lock Lock = new Lock())
+                Lock.ShowDialog();
         }
         private void tsb_exit_Click(object sender, EventArgs e)
         {

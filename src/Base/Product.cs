@@ -92,7 +92,7 @@ namespace BRITEVEX.Base
         {
             if (this.ClassSelected())
             {
-                new ModifyClass(this.tv_class.SelectedNode.Name, this.tv_class.SelectedNode.Text, this).ShowDialog();
+                using (ModifyClass form = new ModifyClass(this.tv_class.SelectedNode.Name, this.tv_class.SelectedNode.Text, this)) form.ShowDialog();
             }
         }
 

@@ -103,7 +103,7 @@ namespace BRITEVEX.Member
 
         private void btn_photo_Click(object sender, EventArgs e)
         {
-            new Photo(this.memberno).ShowDialog();
+            using (Photo form = new Photo(this.memberno)) form.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

@@ -224,6 +224,7 @@ namespace BRITEVEX.Sys
 			{
 				txtBackupFullPath.Text =f.FileName.ToString();			
 			}
+			f.Dispose();
 		}
 
 
@@ -269,6 +270,7 @@ namespace BRITEVEX.Sys
 			{
 				txtRestorePath.Text =f.FileName;
 			}
+			f.Dispose();
 		}
 		#endregion
 

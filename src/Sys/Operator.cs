@@ -39,14 +39,14 @@ namespace BRITEVEX.Sys
 
         private void btn_add_Click(object sender, EventArgs e)
         {
-            new OperatorAdd(this).ShowDialog();
+            using (OperatorAdd form = new OperatorAdd(this)) form.ShowDialog();
         }
 
         private void btn_mod_Click(object sender, EventArgs e)
         {
             if (this.OperatorSelected())
             {
-                new OperatorAdd(this, this.dgv_operator.CurrentRow.Cells[0].Value.ToString()).ShowDialog();
+                using (OperatorAdd form = new OperatorAdd(this, this.dgv_operator.CurrentRow.Cells[0].Value.ToString())) form.ShowDialog();
             }
         }
 

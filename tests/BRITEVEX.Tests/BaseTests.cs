@@ -48,13 +48,16 @@ namespace BRITEVEX.Tests
                 SelectCategory(screen, "零食");
                 Assert.Empty(grid.Rows);
                 SelectCategory(screen, "饮料");
+                Form dialog = null;
                 var said = Ui.Modal(() => Ui.Click(screen, "btn_modclass"), form =>
                 {
+                    dialog = form;
                     Assert.Equal("饮料", Ui.Find<TextBox>(form, "txb_Name").Text);
                     Ui.Find<TextBox>(form, "txb_Name").Text = "饮品";
                     Ui.Click(form, "btn_Save");
                 });
                 Assert.Equal(new[] { "修改商品类别", "修改成功！" }, said);
+                Assert.True(dialog.IsDisposed);
                 Assert.Equal(new[] { "饮品", "零食" }, Categories(screen));
                 Assert.Equal(new[] { "该类别下还有商品，不能删除" }, Ui.Modal(() => Ui.Click(screen, "btn_delclass")));
                 Ui.SelectRow(grid, 1, "可乐");

@@ -102,6 +102,7 @@ namespace BRITEVEX.Tests
                     form.Close();
                 }, Ui.Answer(DialogResult.OK), Ui.Choose(picture));
                 Assert.Equal(new[] { "会员照片", "没有照片可更新", "请选择图片文件", "照片更新成功" }, said.Select(s => s.Split(':')[0]));
+                Assert.True(photo.IsDisposed);
                 string stored = DB.GetSql("select photo from member where member_no='M002'").Rows[0][0].ToString();
                 Assert.StartsWith("admin", stored);
                 Assert.EndsWith(".jpg", stored);

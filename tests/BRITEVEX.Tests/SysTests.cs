@@ -36,13 +36,17 @@ namespace BRITEVEX.Tests
                 DB.ExecuteNonQuery("insert into b_worker(workname,tel,org) values('小李','',1)");
                 Control screen = Ui.OpenScreen("4", "操作员设置");
                 Assert.Equal(new[] { "admin" }, Ui.Column(Operators(screen), 0));
-                Assert.Equal(new[] { "新增操作员", "新增操作员成功" }, Ui.Modal(() => Ui.Click(screen, "btn_add"), Fill("cashier", "123", "收银员")));
+                Form added = null;
+                Assert.Equal(new[] { "新增操作员", "新增操作员成功" }, Ui.Modal(() => Ui.Click(screen, "btn_add"), form => Fill("cashier", "123", "收银员")(added = form)));
+                Assert.True(added.IsDisposed);
                 Assert.Equal(new[] { "admin", "cashier" }, Ui.Column(Operators(screen), 0));
                 Assert.Equal(new[] { "管理员", "收银员" }, Ui.Column(Operators(screen), 1));
                 Assert.Equal(new[] { "", "小李" }, Ui.Column(Operators(screen), 2));
                 Ui.SelectRow(Operators(screen), 0, "cashier");
+                Form modified = null;
                 var said = Ui.Modal(() => Ui.Click(screen, "btn_mod"), form =>
                 {
+                    modified = form;
                     Assert.Equal("cashier", Ui.Find<TextBox>(form, "txb_UserNo").Text);
                     Assert.Equal("123", Ui.Find<TextBox>(form, "txb_pwd").Text);
                     Assert.Equal("收银员", Ui.Find<ComboBox>(form, "cmb_role").Text);
@@ -50,6 +54,7 @@ namespace BRITEVEX.Tests
                     Fill("cashier", "456", "收银员")(form);
                 });
                 Assert.Equal(new[] { "修改操作员", "修改操作员成功" }, said);
+                Assert.True(modified.IsDisposed);
                 Ui.MainWindow.Hide();
                 Global.Form_Login.Show();
                 Assert.Equal(new[] { "操作员或密码错误" }, Ui.Login("cashier", "123"));

@@ -44,6 +44,7 @@ namespace BRITEVEX.Tests
                 Assert.False(closedWhileLocked);
                 Assert.Equal(new[] { "系统已锁定", "请输入密码", "密码错误，请重新输入" }, said);
                 Assert.False(shown.Visible);
+                Assert.True(shown.IsDisposed);
             });
         }
 
