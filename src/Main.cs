@@ -1021,9 +1021,10 @@ namespace BRITEVEX
 
         private void btnAddMember_Click(object sender, EventArgs e)
         {
-            // Only one screen occupies the content area at a time. Each handler empties the panel
-            // before adding its own screen, so repeated clicks do not stack screens.
-            this.pnlContent.Controls.Clear();
+            // Only one screen occupies the content area at a time. Each handler disposes the screen
+            // in the panel, which also removes it, before adding its own, so repeated clicks
+            // neither stack screens nor keep the old ones' handles.
+            while (this.pnlContent.Controls.Count > 0) this.pnlContent.Controls[0].Dispose();
             BRITEVEX.Member.AddMember c = new BRITEVEX.Member.AddMember();
             this.pnlContent.Controls.Add(c);
             // Fill makes the screen follow the panel's size inside its 3-pixel padding, including
@@ -1040,7 +1041,7 @@ namespace BRITEVEX
 
         private void btnMemberCharge_Click(object sender, EventArgs e)
         {
-            this.pnlContent.Controls.Clear();
+            while (this.pnlContent.Controls.Count > 0) this.pnlContent.Controls[0].Dispose();
             BRITEVEX.Member.Charge m = new BRITEVEX.Member.Charge();
             this.pnlContent.Controls.Add(m);
             m.Dock = DockStyle.Fill;
@@ -1048,7 +1049,7 @@ namespace BRITEVEX
 
         private void btnProductSetting_Click(object sender, EventArgs e)
         {
-            this.pnlContent.Controls.Clear();
+            while (this.pnlContent.Controls.Count > 0) this.pnlContent.Controls[0].Dispose();
             BRITEVEX.Base.Product Product = new BRITEVEX.Base.Product();
             this.pnlContent.Controls.Add(Product);
             Product.Dock = DockStyle.Fill;  
@@ -1056,7 +1057,7 @@ namespace BRITEVEX
 
         private void btnShoppingGuideSetting_Click(object sender, EventArgs e)
         {
-            this.pnlContent.Controls.Clear();
+            while (this.pnlContent.Controls.Count > 0) this.pnlContent.Controls[0].Dispose();
             BRITEVEX.Base.Worker shoppingGuide = new BRITEVEX.Base.Worker();
             this.pnlContent.Controls.Add(shoppingGuide);
             shoppingGuide.Dock = DockStyle.Fill;  

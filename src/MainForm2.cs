@@ -45,6 +45,10 @@ namespace BRITEVEX
                     groupBox1.Controls.Add(btn);
                 }
             }
+            // The screen the operator before left open is closed, so it is not used under the new
+            // operator's name.
+            while (pnl_main.Controls.Count > 0) pnl_main.Controls[0].Dispose();
+            gb_form.Text = "功能窗体";
             // Lists the side menu again for the operator now logged in. Controls[1] is the first
             // button added until the buttons are clicked, and then one of the top-level buttons;
             // with no top-level menu rows this index is out of range.
@@ -162,7 +166,7 @@ namespace BRITEVEX
             DataRow[] dr = dt_menu.Select("menuname='" + formname + "'");
             DataRow[] dr1 = dt_menu.Select("menuid=" + dr[0]["parentno"].ToString());
             gb_form.Text = dr1[0]["menuname"].ToString() + ">>"+ formname;
-            pnl_main.Controls.Clear();
+            while (pnl_main.Controls.Count > 0) pnl_main.Controls[0].Dispose();
             // The default button is cleared before the new screen is added. The new screen may set
             // its own.
             Global.mainform2.AcceptButton = null;
@@ -195,7 +199,7 @@ namespace BRITEVEX
         private void tsb_update_Click(object sender, EventArgs e)
         {
             gb_form.Text = "在线升级";
-            pnl_main.Controls.Clear();
+            while (pnl_main.Controls.Count > 0) pnl_main.Controls[0].Dispose();
             Update f = new Update();
             pnl_main.Controls.Add(f);
         }
@@ -231,7 +235,7 @@ namespace BRITEVEX
         private void tsb_contact_Click(object sender, EventArgs e)
         {
             gb_form.Text = "联系我们";
-            pnl_main.Controls.Clear();
+            while (pnl_main.Controls.Count > 0) pnl_main.Controls[0].Dispose();
             Contact cc = new Contact();
             pnl_main.Controls.Add(cc);
         }

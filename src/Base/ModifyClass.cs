@@ -39,7 +39,7 @@ namespace BRITEVEX.Base
 
         private void btn_Save_Click(object sender, EventArgs e)
         {
-            if (this.txb_Name.Text == "")
+            if (this.txb_Name.Text.Trim() == "")
             {
                 MessageBox.Show("类别名称不能为空！", "提示");
                 this.txb_Name.Focus();
@@ -48,7 +48,7 @@ namespace BRITEVEX.Base
             {
                 // Single quotes are doubled so an apostrophe in the name stays inside the SQL
                 // string literal.
-                string strSql = "select * from B_Class where ClassName='" + this.txb_Name.Text.Replace("'", "''") + "'";
+                string strSql = "select * from B_Class where ClassName='" + this.txb_Name.Text.Trim().Replace("'", "''") + "'";
                 // Any matching row counts, this category included, so saving the unchanged name is
                 // rejected as a duplicate.
                 if (DB.GetSql(strSql).Rows.Count > 0)

@@ -384,13 +384,11 @@ namespace BRITEVEX.Common
             daReport.DaPrintDocument daPrnDoc = new daReport.DaPrintDocument();
             daPrnDoc.setXML(Application.StartupPath + "\\PrintConfig\\PrintTemplate_MemberCharge.xml");
 
-            // The value-to-parameter pairing follows the argument order of this signature; the
-            // template's labels decide what each slot reads as on paper.
             System.Collections.Hashtable myHash = new System.Collections.Hashtable();
             myHash.Add("para_member_no", strMemberId);
-            myHash.Add("para_charge_money", MemberName);
-            myHash.Add("para_charge_dealtimes", strAddMoney);
-            myHash.Add("para_charge_bonus", RecCash);
+            myHash.Add("para_member_name", MemberName);
+            myHash.Add("para_charge_money", strAddMoney);
+            myHash.Add("para_charge_cash", RecCash);
             myHash.Add("para_operator", strOperator);
             myHash.Add("para_datetime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             daPrnDoc.SetParameters(myHash);

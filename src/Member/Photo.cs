@@ -52,10 +52,6 @@ namespace BRITEVEX.Member
                 MessageBox.Show("没有照片可更新", "提示");
                 return;
             }
-            if (oldphoto != "")
-            {
-                File.Delete(Application.StartupPath + "\\Photo\\" + oldphoto);
-            }
             // The user number plus a 14-digit timestamp to the second keeps names distinct per
             // user per second.
             string time = Global.userno + DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -65,6 +61,12 @@ namespace BRITEVEX.Member
             Func.UploadPhoto(newphoto, path);
             string sql = "update member set photo='" + newphoto.Replace("'", "''") + "' where member_no='" + (memberno ?? "").Replace("'", "''") + "'";
             DB.GetSql(sql);
+            // The old photo goes only once the new one is stored and named in the member's row.
+            if (oldphoto != "" && oldphoto != newphoto)
+            {
+                File.Delete(Application.StartupPath + "\\Photo\\" + oldphoto);
+            }
+            oldphoto = newphoto;
             MessageBox.Show("照片更新成功", "提示");
         }
     }

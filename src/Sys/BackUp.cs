@@ -342,17 +342,20 @@ namespace BRITEVEX.Sys
             try
             {
                 System.String strC = "Data Source=" + txtRestorePath.Text + ";FailIfMissing=True";
-                Mono.Data.Sqlite.SqliteConnection objC = new Mono.Data.Sqlite.SqliteConnection(strC);
-                objC.Open();
+                // The using closes the file also when Fill throws, so a refused file is not held.
+                using (Mono.Data.Sqlite.SqliteConnection objC = new Mono.Data.Sqlite.SqliteConnection(strC))
+                {
+                    objC.Open();
 
-                System.String strD = "select * from m_times";
-                Mono.Data.Sqlite.SqliteDataAdapter oDAd = new Mono.Data.Sqlite.SqliteDataAdapter(strD, objC);
-                System.Data.DataTable Dt = new System.Data.DataTable();
-                // Only whether Fill succeeds matters; the rows read are discarded. Any exception,
-                // such as a file that is no database, a missing table or an unreadable file, makes
-                // opendb() return false.
-                oDAd.Fill(Dt);
-                objC.Close();
+                    System.String strD = "select * from m_times";
+                    Mono.Data.Sqlite.SqliteDataAdapter oDAd = new Mono.Data.Sqlite.SqliteDataAdapter(strD, objC);
+                    System.Data.DataTable Dt = new System.Data.DataTable();
+                    // Only whether Fill succeeds matters; the rows read are discarded. Any exception,
+                    // such as a file that is no database, a missing table or an unreadable file, makes
+                    // opendb() return false.
+                    oDAd.Fill(Dt);
+                    objC.Close();
+                }
 
 
                 return true;

@@ -230,6 +230,7 @@ namespace BRITEVEX.Sys
             this.btn_Save.Click += new EventHandler(this.btn_Save_Click);
             this.txb_pwd.Location = new Point(145, 79);
             this.txb_pwd.Name = "txb_pwd";
+            this.txb_pwd.PasswordChar = '*';
             this.txb_pwd.Size = new Size(194, 23);
             this.txb_pwd.TabIndex = 152;
             this.label2.AutoSize = true;

@@ -58,7 +58,9 @@ namespace BRITEVEX.Tests
                 Main main = Open();
                 Panel content = Ui.Find<Panel>(main, "pnlContent");
                 Ui.Find<Button>(main, "btnAddMember").PerformClick();
+                Control first = content.Controls[0];
                 Ui.Find<Button>(main, "btnAddMember").PerformClick();
+                Assert.True(first.IsDisposed);
                 Assert.IsType<Member.AddMember>(content.Controls.Cast<Control>().Single());
                 Assert.Equal(DockStyle.Fill, content.Controls[0].Dock);
                 Ui.Find<Button>(main, "btnMemberCharge").PerformClick();

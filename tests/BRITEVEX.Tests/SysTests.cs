@@ -49,6 +49,7 @@ namespace BRITEVEX.Tests
                     modified = form;
                     Assert.Equal("cashier", Ui.Find<TextBox>(form, "txb_UserNo").Text);
                     Assert.Equal("123", Ui.Find<TextBox>(form, "txb_pwd").Text);
+                    Assert.Equal('*', Ui.Find<TextBox>(form, "txb_pwd").PasswordChar);
                     Assert.Equal("收银员", Ui.Find<ComboBox>(form, "cmb_role").Text);
                     Assert.Equal("小李", Ui.Find<ComboBox>(form, "cmb_worker").Text);
                     Fill("cashier", "456", "收银员")(form);

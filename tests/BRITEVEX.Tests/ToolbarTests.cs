@@ -139,6 +139,9 @@ namespace BRITEVEX.Tests
             {
                 Ui.Login("admin", "admin");
                 MainForm2 first = Ui.MainWindow;
+                Ui.OpenMenu("4");
+                Ui.Activate("操作员设置");
+                Control screen = Ui.Content;
                 Ui.Modal(() => Ui.Toolbar("tsb_ReLogin"), Ui.Answer(DialogResult.No));
                 Assert.True(first.Visible);
                 Assert.Equal(0, Logged());
@@ -153,6 +156,10 @@ namespace BRITEVEX.Tests
                 StatusStrip status = Ui.Find<StatusStrip>(Ui.MainWindow, "statusStrip1");
                 Assert.Contains("cashier", status.Items["tsl_operator"].Text);
                 Assert.Contains("角色2", status.Items["tsl_role"].Text);
+                Assert.True(screen.IsDisposed);
+                Assert.Empty(Ui.MainWindow.pnl_main.Controls);
+                Assert.Equal("功能窗体", Ui.MainWindow.gb_form.Text);
+                Assert.DoesNotContain("操作员设置", Ui.Find<ListView>(Ui.MainWindow, "sideBarListView").Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(3, Ui.Find<GroupBox>(Ui.MainWindow, "groupBox1").Controls.OfType<Button>().Count());
                 Assert.Equal(1, Ui.MainWindow.Text.Split(new[] { "--" }, StringSplitOptions.None).Length - 1);
             });
