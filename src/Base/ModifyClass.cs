@@ -22,13 +22,13 @@ namespace BRITEVEX.Base
         }
 
         /// <summary>
-        /// p1 keys the update's WHERE clause; p2 fills the text box on load.
+        /// classNo keys the update's WHERE clause; className fills the text box on load.
         /// </summary>
-        public ModifyClass(string p1, string p2, Product p3)
+        public ModifyClass(string classNo, string className, Product product)
         {
-            this.ClassNo = p1;
-            this.ClassName = p2;
-            this.product = p3;
+            this.ClassNo = classNo;
+            this.ClassName = className;
+            this.product = product;
             this.InitializeComponent();
         }
 
@@ -58,9 +58,9 @@ namespace BRITEVEX.Base
                 }
                 else
                 {
-                    string str2 = "update B_Class set ClassName='";
-                    str2 = (str2 + this.txb_Name.Text.Trim().Replace("'", "''") + "' where ClassNo='") + (this.ClassNo ?? "").Replace("'", "''") + "'";
-                    DB.ExecuteNonQuery(str2);
+                    string sql = "update B_Class set ClassName='";
+                    sql = (sql + this.txb_Name.Text.Trim().Replace("'", "''") + "' where ClassNo='") + (this.ClassNo ?? "").Replace("'", "''") + "'";
+                    DB.ExecuteNonQuery(sql);
                     MessageBox.Show("修改成功！", "提示");
                     base.Close();
                     // Needs the product from the three-argument constructor; otherwise this throws

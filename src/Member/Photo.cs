@@ -9,9 +9,9 @@ namespace BRITEVEX.Member
 {
     public partial class Photo : Form
     {
-        public Photo(string p1)
+        public Photo(string memberno)
         {
-            memberno = p1;
+            this.memberno = memberno;
             InitializeComponent();
         }
         string memberno = "";

@@ -22,15 +22,15 @@ namespace BRITEVEX.Sys
         private ComboBox cmb_org;
         private string adminid = "";
         private IContainer components = null;
-        public OperatorAdd(Operator p1)
+        public OperatorAdd(Operator parent)
         {
-            this.parent = p1;
+            this.parent = parent;
             this.InitializeComponent();
         }
-        public OperatorAdd(Operator p1,string p2)
+        public OperatorAdd(Operator parent,string adminid)
         {
-            this.parent = p1;
-            this.adminid=p2;
+            this.parent = parent;
+            this.adminid=adminid;
             this.InitializeComponent();
         }
         private static string Esc(string value)
@@ -47,21 +47,21 @@ namespace BRITEVEX.Sys
                 base.Text = "修改操作员";
                 this.cmb_org.Enabled = false;
                 DataTable dataTable = DB.GetSql("select * from sys_admin where admin_id='" + Esc(this.adminid) + "'");
-                string text = dataTable.Rows[0]["org"].ToString();
-                if (text == "")
+                string org = dataTable.Rows[0]["org"].ToString();
+                if (org == "")
                 {
-                    text = "0";
+                    org = "0";
                 }
-                string text2 = dataTable.Rows[0]["workid"].ToString();
-                if (text2 == "")
+                string workid = dataTable.Rows[0]["workid"].ToString();
+                if (workid == "")
                 {
-                    text2 = "0";
+                    workid = "0";
                 }
                 this.txb_UserNo.Text = dataTable.Rows[0]["admin_id"].ToString();
                 this.txb_pwd.Text = dataTable.Rows[0]["admin_password"].ToString();
                 this.cmb_role.SelectedValue = dataTable.Rows[0]["role"].ToString();
-                this.cmb_org.SelectedValue = text;
-                this.cmb_worker.SelectedValue = text2;
+                this.cmb_org.SelectedValue = org;
+                this.cmb_worker.SelectedValue = workid;
             }
         }
         private void cmb_org_SelectedIndexChanged(object sender, EventArgs e)
@@ -114,32 +114,32 @@ namespace BRITEVEX.Sys
                 this.cmb_worker.Focus();
                 return;
             }
-            string text = "0";
+            string workid = "0";
             if (this.cmb_worker.Text != "")
             {
-                text = this.cmb_worker.SelectedValue.ToString();
+                workid = this.cmb_worker.SelectedValue.ToString();
             }
-            string text2 = "";
+            string sql = "";
             if (this.adminid == "")
             {
-                text2 = "insert into sys_admin(admin_id,admin_password,role,workid,AddTime,org) values(";
-                text2 = text2 + "'" + Esc(this.txb_UserNo.Text.Trim()) + "',";
-                text2 = text2 + "'" + Esc(this.txb_pwd.Text.Trim()) + "',";
-                text2 = text2 + this.cmb_role.SelectedValue.ToString() + ",";
-                text2 = text2 + text + ",";
-                text2 = text2 + "'" + System.DateTime.Now.ToString() + "',";
-                text2 = text2 + this.cmb_org.SelectedValue.ToString() + ")";
+                sql = "insert into sys_admin(admin_id,admin_password,role,workid,AddTime,org) values(";
+                sql = sql + "'" + Esc(this.txb_UserNo.Text.Trim()) + "',";
+                sql = sql + "'" + Esc(this.txb_pwd.Text.Trim()) + "',";
+                sql = sql + this.cmb_role.SelectedValue.ToString() + ",";
+                sql = sql + workid + ",";
+                sql = sql + "'" + System.DateTime.Now.ToString() + "',";
+                sql = sql + this.cmb_org.SelectedValue.ToString() + ")";
             }
             else
             {
-                text2 = "update sys_admin set ";
-                text2 = text2 + "admin_id='" + Esc(this.txb_UserNo.Text.Trim()) + "',";
-                text2 = text2 + "admin_password='" + Esc(this.txb_pwd.Text.Trim()) + "',";
-                text2 = text2 + "role=" + this.cmb_role.SelectedValue.ToString() + ",";
-                text2 = text2 + "workid=" + text + ",";
-                text2 = text2 + "org=" + this.cmb_org.SelectedValue.ToString() + " where admin_id='" + Esc(this.adminid) + "'";
+                sql = "update sys_admin set ";
+                sql = sql + "admin_id='" + Esc(this.txb_UserNo.Text.Trim()) + "',";
+                sql = sql + "admin_password='" + Esc(this.txb_pwd.Text.Trim()) + "',";
+                sql = sql + "role=" + this.cmb_role.SelectedValue.ToString() + ",";
+                sql = sql + "workid=" + workid + ",";
+                sql = sql + "org=" + this.cmb_org.SelectedValue.ToString() + " where admin_id='" + Esc(this.adminid) + "'";
             }
-            DB.ExecuteNonQuery(text2);
+            DB.ExecuteNonQuery(sql);
             MessageBox.Show(base.Text + "成功", "提示");
             base.Close();
             this.parent.LoadDgv();
