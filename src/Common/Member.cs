@@ -325,10 +325,9 @@ namespace BRITEVEX.Common
         }
 
         /// <summary>
-        /// The property is spelled MeberId; receipts read it under this name. Empty input becomes
-        /// null, which then reaches the para_member_no parameter.
+        /// Empty input becomes null, which then reaches the receipt's para_member_no parameter.
         /// </summary>
-        public string MeberId
+        public string MemberId
         {
             get
             {
@@ -484,18 +483,17 @@ namespace BRITEVEX.Common
         }
 
         /// <summary>
-        /// Int property backed by a field with a str prefix. The default of -1 marks that no grade
-        /// has been assigned.
+        /// The default of -1 marks that no grade has been assigned.
         /// </summary>
         public int UserGrade
         {
             get
             {
-                return m_strUserGrade;
+                return m_nUserGrade;
             }
             set
             {
-                m_strUserGrade = value;
+                m_nUserGrade = value;
             }
         }
 
@@ -560,7 +558,7 @@ namespace BRITEVEX.Common
         /// <summary>
         /// -1 is the default before a grade is assigned.
         /// </summary>
-        private int m_strUserGrade = -1;
+        private int m_nUserGrade = -1;
         private string m_strUserGradeName = string.Empty;
     }
 }

@@ -202,7 +202,7 @@ namespace BRITEVEX.Common
             // Keys must match the parameter names in the template. Hashtable.Add throws on a
             // repeated key, so each name may be added only once.
             System.Collections.Hashtable myHash = new System.Collections.Hashtable();
-            myHash.Add("para_member_no", objNewMember.MeberId);
+            myHash.Add("para_member_no", objNewMember.MemberId);
             // The Member setter stores null for an empty name, so a space is substituted to keep
             // the parameter present with a value.
             if (string.IsNullOrEmpty(objNewMember.MemberName))

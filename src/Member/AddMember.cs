@@ -82,7 +82,7 @@ namespace BRITEVEX.Member
                 return;
             }
             Common.Member member = new Common.Member();
-            member.MeberId = this.txb_no.Text.Trim();
+            member.MemberId = this.txb_no.Text.Trim();
             member.MemberName = this.txb_name.Text.Trim();
             member.UserGrade = Convert.ToInt32(this.cmb_grade.SelectedValue);
             member.UserGradeName = this.cmb_grade.Text;
@@ -93,9 +93,9 @@ namespace BRITEVEX.Member
             member.LeaveDealTimes = times;
             member.Comment = this.txb_comment.Text;
             DB.ExecuteNonQuery("insert into member(member_no,member_name,grade,sex,mobile,password,balance,leave_times,comment,photo,addtime,admin_id) values(?,?,?,?,?,?,?,?,?,'',?,?)",
-                member.MeberId, member.MemberName, member.UserGrade, member.Sex, member.Mobile, member.Password, member.Balance, member.LeaveDealTimes, member.Comment,
+                member.MemberId, member.MemberName, member.UserGrade, member.Sex, member.Mobile, member.Password, member.Balance, member.LeaveDealTimes, member.Comment,
                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Global.userno);
-            this.memberno = member.MeberId;
+            this.memberno = member.MemberId;
             this.btn_photo.Enabled = true;
             Report.PrintCreateMemberReport(Global.userno, member);
             MessageBox.Show("会员注册成功", "提示");
