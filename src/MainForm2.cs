@@ -52,8 +52,7 @@ namespace BRITEVEX
             // Lists the side menu again for the operator now logged in. Controls[1] is the first
             // button added until the buttons are clicked, and then one of the top-level buttons;
             // with no top-level menu rows this index is out of range.
-            EventArgs ea = new EventArgs();
-            btn_Click(groupBox1.Controls[1], ea);
+            btn_Click(groupBox1.Controls[1], EventArgs.Empty);
         }
 
         private void Main2_Load(object sender, EventArgs e)
@@ -178,8 +177,7 @@ namespace BRITEVEX
             }
             else
             {
-                Object obj = Activator.CreateInstance(Type.GetType("BRITEVEX." + url));
-                UserControl form = (UserControl)obj;
+                UserControl form = (UserControl)Activator.CreateInstance(Type.GetType("BRITEVEX." + url));
                 pnl_main.Controls.Add(form);
                 form.Dock = DockStyle.Fill;
             }
@@ -190,7 +188,7 @@ namespace BRITEVEX
             if (sideBarListView.SelectedIndices.Count > 0)
             {
                 // The item key (Name) holds the url, and Text holds the menu name.
-                LoadForm(sideBarListView.SelectedItems[0].Text, sideBarListView.SelectedItems[0].Name.ToString());
+                LoadForm(sideBarListView.SelectedItems[0].Text, sideBarListView.SelectedItems[0].Name);
             }
         }
 

@@ -222,7 +222,7 @@ namespace BRITEVEX.Sys
 			f.FileName ="会员管理系统数据备份_"+DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒")+".mdb";
 			if(f.ShowDialog()==DialogResult.OK)
 			{
-				txtBackupFullPath.Text =f.FileName.ToString();			
+				txtBackupFullPath.Text =f.FileName;			
 			}
 			f.Dispose();
 		}
